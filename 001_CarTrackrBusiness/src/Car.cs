@@ -131,15 +131,14 @@ namespace CarTrackr.Business
         }
 
         /// <summary>
-        /// Returns the first item, so it is the latest only if the list is ordered newest first.
-        /// AddRefuelling appends to the end.
+        /// Returns the last item, the latest added, since AddRefuelling appends to the end.
         /// </summary>
         public Refuelling LastRefuelling
         {
             get
             {
                 if (Refuellings.Count == 0) { return null; }
-                return Refuellings[0];
+                return Refuellings[Refuellings.Count - 1];
             }
         }
 

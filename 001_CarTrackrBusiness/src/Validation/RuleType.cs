@@ -1,0 +1,10 @@
+using System;
+
+namespace CarTrackr.Business.Validation
+{
+    public enum RuleType
+    {
+        Required,
+        AboveZero
+    }
+}
