@@ -31,16 +31,6 @@ namespace PostgresEntityProvider
             return NpgsqlFactory.Instance.CreateConnection();
         }
 
-        public override DbCommand CreateCommand()
-        {
-            return NpgsqlFactory.Instance.CreateCommand();
-        }
-
-        public override DbParameter CreateParameter()
-        {
-            return NpgsqlFactory.Instance.CreateParameter();
-        }
-
         public object GetService(Type serviceType)
         {
             return serviceType == typeof(DbProviderServices) ? PostgresProviderServices.Instance : null;

@@ -42,7 +42,6 @@ namespace PostgresEntityProvider
             "<ProviderManifest Namespace='PostgreSQL' xmlns='http://schemas.microsoft.com/ado/2006/04/edm/providermanifest'><Types>" +
             "<Type Name='uuid' PrimitiveTypeKind='Guid'/>" +
             "<Type Name='bool' PrimitiveTypeKind='Boolean'/>" +
-            "<Type Name='int4' PrimitiveTypeKind='Int32'/>" +
             "<Type Name='numeric' PrimitiveTypeKind='Decimal'><FacetDescriptions>" +
             "<Precision Minimum='1' Maximum='28' DefaultValue='28' Constant='false'/>" +
             "<Scale Minimum='0' Maximum='28' DefaultValue='14' Constant='false'/></FacetDescriptions></Type>" +
@@ -61,15 +60,11 @@ namespace PostgresEntityProvider
             return TypeUsage.CreateDefaultTypeUsage(PrimitiveType.GetEdmPrimitiveType(((PrimitiveType)storeType.EdmType).PrimitiveTypeKind));
         }
 
+        /// <summary>
+        /// The repository's calls never ask for it.
+        /// </summary>
         public override TypeUsage GetStoreType(TypeUsage edmType)
         {
-            foreach (PrimitiveType storeType in GetStoreTypes())
-            {
-                if (storeType.PrimitiveTypeKind == ((PrimitiveType)edmType.EdmType).PrimitiveTypeKind)
-                {
-                    return TypeUsage.CreateDefaultTypeUsage(storeType);
-                }
-            }
             throw new NotSupportedException(edmType.EdmType.Name);
         }
 
