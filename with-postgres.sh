@@ -12,5 +12,5 @@ trap 'as_postgres "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null; rm -rf "$dat
 as_postgres "$bin/initdb" -D "$data" -A trust -U postgres >/dev/null
 as_postgres "$bin/pg_ctl" -D "$data" -w -l "$data/log" -o "-p $port -k $data -c listen_addresses=127.0.0.1" start >/dev/null
 psql -h 127.0.0.1 -p "$port" -U postgres -q -c 'CREATE DATABASE cartrackr'
-psql -h 127.0.0.1 -p "$port" -U postgres -d cartrackr -q -v ON_ERROR_STOP=1 -f 004_CarTrackrData/src/schema.sql
+psql -h 127.0.0.1 -p "$port" -U postgres -d cartrackr -q -v ON_ERROR_STOP=1 -f CarTrackr.Data/schema.sql
 "$@"
