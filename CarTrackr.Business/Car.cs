@@ -73,7 +73,7 @@ namespace CarTrackr.Business
         {
             get
             {
-                decimal kilometers = new decimal(0);
+                decimal kilometers = 0m;
                 foreach (Refuelling refuelling in Refuellings)
                 {
                     kilometers = kilometers + refuelling.Kilometers;
@@ -92,14 +92,14 @@ namespace CarTrackr.Business
             get
             {
                 int count = 0;
-                decimal usage = new decimal(0);
+                decimal usage = 0m;
                 foreach (Refuelling refuelling in Refuellings)
                 {
                     usage = usage + refuelling.Usage;
                     count = count + 1;
                 }
                 // An empty list gives 0 instead of dividing by zero.
-                if (count == 0) { return new decimal(0); }
+                if (count == 0) { return 0m; }
                 return usage / count;
             }
         }
@@ -108,7 +108,7 @@ namespace CarTrackr.Business
         {
             get
             {
-                decimal cost = new decimal(0);
+                decimal cost = 0m;
                 foreach (Refuelling refuelling in Refuellings)
                 {
                     cost = cost + (refuelling.PricePerLiter * refuelling.Liters);
@@ -125,7 +125,7 @@ namespace CarTrackr.Business
         {
             get
             {
-                if (TotalKilometers == new decimal(0)) { return new decimal(0); }
+                if (TotalKilometers == 0m) { return 0m; }
                 return TotalCost / TotalKilometers;
             }
         }
@@ -172,9 +172,9 @@ namespace CarTrackr.Business
             purchasePriceRule.PropertyName = "PurchasePrice";
             AddRule(purchasePriceRule);
 
-            Rule licensePlate = new RequiredRule();
-            licensePlate.PropertyName = "LicensePlate";
-            AddRule(licensePlate);
+            Rule licensePlateRule = new RequiredRule();
+            licensePlateRule.PropertyName = "LicensePlate";
+            AddRule(licensePlateRule);
         }
     }
 }

@@ -76,7 +76,7 @@ namespace CarTrackr.Business
             {
                 // Zero kilometers gives 0 rather than dividing by zero. Car.AverageUsage still
                 // counts it.
-                if (Kilometers == new decimal(0)) { return new decimal(0); }
+                if (Kilometers == 0m) { return 0m; }
                 return Liters / Kilometers;
             }
         }

@@ -60,8 +60,7 @@ namespace CarTrackr.Business
         }
 
         /// <summary>
-        /// Starts empty. The code shown fills it only through AddCar, so loading a user does not by
-        /// itself supply its cars.
+        /// Starts empty. Only AddCar fills it, so loading a user does not by itself supply its cars.
         /// </summary>
         public List<Car> Cars;
 
